@@ -20,7 +20,6 @@ namespace Sage.Common.Controls {
     /// </summary>
     public class List : ListView, ISupportInitialize {
         private object _dataSource;
-        private string _checkedDisplayMember;
 
         /// <summary>
         /// Constructor.
@@ -77,10 +76,7 @@ namespace Sage.Common.Controls {
         /// <summary>
         /// The bound objects' property that each row's check box shows and sets.
         /// </summary>
-        public string CheckedDisplayMember {
-            get { return _checkedDisplayMember; }
-            set { _checkedDisplayMember = value; }
-        }
+        public string CheckedDisplayMember { get; set; }
 
         /// <summary>
         /// Whether rows have check boxes.
@@ -123,8 +119,8 @@ namespace Sage.Common.Controls {
                         }
                     }
 
-                    if (this.CheckBoxes && !string.IsNullOrEmpty(_checkedDisplayMember)) {
-                        item.Checked = (bool)Read(source, _checkedDisplayMember);
+                    if (this.CheckBoxes && !string.IsNullOrEmpty(this.CheckedDisplayMember)) {
+                        item.Checked = (bool)Read(source, this.CheckedDisplayMember);
                     }
 
                     this.Items.Add(item);
@@ -136,8 +132,8 @@ namespace Sage.Common.Controls {
         /// Writes a row's tick into its object.
         /// </summary>
         protected override void OnItemChecked(ItemCheckedEventArgs e) {
-            if (e.Item.Tag != null && !string.IsNullOrEmpty(_checkedDisplayMember)) {
-                TypeDescriptor.GetProperties(e.Item.Tag)[_checkedDisplayMember].SetValue(e.Item.Tag, e.Item.Checked);
+            if (e.Item.Tag != null && !string.IsNullOrEmpty(this.CheckedDisplayMember)) {
+                TypeDescriptor.GetProperties(e.Item.Tag)[this.CheckedDisplayMember].SetValue(e.Item.Tag, e.Item.Checked);
             }
 
             base.OnItemChecked(e);
