@@ -56,7 +56,8 @@ namespace SageDataObject150 {
         /// Loads the company's data file from the data path; false where it holds none.
         /// </summary>
         public bool Connect(string dataPath, string userName, string password, string applicationName) {
-            if (string.IsNullOrEmpty(dataPath) || !File.Exists(Path.Combine(dataPath, DataFileName))) {
+            string dataFile = string.IsNullOrEmpty(dataPath) ? null : Path.Combine(dataPath, DataFileName);
+            if (dataFile == null || !File.Exists(dataFile)) {
                 return false;
             }
 
@@ -70,8 +71,8 @@ namespace SageDataObject150 {
             trans.Columns.Add("QUANTITY", typeof(double));
             trans.Columns.Add("QTY_USED", typeof(double));
 
-            _dataFile = Path.Combine(dataPath, DataFileName);
-            data.ReadXml(_dataFile);
+            data.ReadXml(dataFile);
+            _dataFile = dataFile;
             _data = data;
             return true;
         }
