@@ -41,7 +41,7 @@ namespace BalanceStock2009 {
         /// TRUE if a correction should be made to the
         /// the quantity in stock.
         /// </summary>
-        private bool _should;
+        private bool _shouldBeFixed;
 
         /// <summary>
         /// Constructor.
@@ -127,8 +127,8 @@ namespace BalanceStock2009 {
         public bool ShouldBeFixed {
             // Bound to the list checkboxes through CheckedDisplayMember. FixProblems updates only
             // items where this is true.
-            get { return _should; }
-            set { _should = value; }
+            get { return _shouldBeFixed; }
+            set { _shouldBeFixed = value; }
         }
 
         #endregion
