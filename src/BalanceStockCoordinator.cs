@@ -59,22 +59,22 @@ namespace BalanceStock2009 {
 
                 // find the item to fix by key; the index value applies to the index
                 // on the object as defined in Accounts
-                object key1 = "STOCK_CODE";
+                object stockCodeKey = "STOCK_CODE";
                 // Keys are objects because Fields.Item takes them by ref. One StockRecord serves
                 // every item.
-                object key2 = "QTY_IN_STOCK";
+                object qtyInStockKey = "QTY_IN_STOCK";
 
                 foreach (IncorrectItem item in items) {
 
                     // unable to pass an unboxed decimal to an object* as intended by the 
                     // the API
-                    stockRecord.Fields.Item(ref key1).Value = item.StockCode;
+                    stockRecord.Fields.Item(ref stockCodeKey).Value = item.StockCode;
 
                     // A code that is no longer found is skipped silently. Each found item is
                     // updated before the next one is tried.
                     if (stockRecord.Find(false)) {
                         stockRecord.Edit();
-                        stockRecord.Fields.Item(ref key2).Value = item.TransactionQuantity;
+                        stockRecord.Fields.Item(ref qtyInStockKey).Value = item.TransactionQuantity;
                         stockRecord.Update();
                     }
                 }
@@ -105,14 +105,14 @@ namespace BalanceStock2009 {
             do {
                 // find the item by key; the index value applies to the index
                 // on the object as defined in Accounts
-                object key1 = "STOCK_CODE";
-                string stockCode = (string)stockRecord.Fields.Item(ref key1).Value;
+                object stockCodeKey = "STOCK_CODE";
+                string stockCode = (string)stockRecord.Fields.Item(ref stockCodeKey).Value;
 
-                object key2 = "QTY_IN_STOCK";
+                object qtyInStockKey = "QTY_IN_STOCK";
                 // The field is unboxed as double. Convert.ToDecimal(double) keeps at most 15
                 // significant digits.
                 decimal headerQty = Convert.ToDecimal((double)
-                    stockRecord.Fields.Item(ref key2).Value);
+                    stockRecord.Fields.Item(ref qtyInStockKey).Value);
 
                 // create the item carrier instance we're going
                 // to use
@@ -155,21 +155,21 @@ namespace BalanceStock2009 {
             // find the item by key; the index value applies to the index
             // on the object as defined in Accounts
             do {
-                object key1 = "QUANTITY";
+                object quantityKey = "QUANTITY";
                 decimal quantity = Convert.ToDecimal((double)
-                    stockTran.Fields.Item(ref key1).Value);
+                    stockTran.Fields.Item(ref quantityKey).Value);
                 
-                object key2 = "QTY_USED";
+                object qtyUsedKey = "QTY_USED";
                 decimal quantityUsed = Convert.ToDecimal((double)
-                    stockTran.Fields.Item(ref key2).Value);
+                    stockTran.Fields.Item(ref qtyUsedKey).Value);
                 
                 // sum a non-zero quantity from all the transactions
                 item.QuantityUsed += quantityUsed;
                 
-                object key3 = "TYPE";
+                object typeKey = "TYPE";
                 // An unknown TYPE name throws and aborts the whole scan.
                 StockTransType type = (StockTransType)Enum.Parse(typeof(StockTransType),
-                    Convert.ToString(stockTran.Fields.Item(ref key3).Value));
+                    Convert.ToString(stockTran.Fields.Item(ref typeKey).Value));
 
                 // QUANTITY is treated as a magnitude: the listed out types subtract and every
                 // other type adds. For example, 10 in, TransferOut 3 and AdjustmentNeg 2 give 5.
