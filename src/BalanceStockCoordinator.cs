@@ -47,15 +47,13 @@ namespace BalanceStock2009 {
             try {
                 // Apply a filter where criteria to the query to get only
                 // thos objects marked for fixing
-                IEnumerable<IncorrectItem> items;
                 // The query is deferred and evaluated in the foreach, so ticks are read when Fix
                 // is clicked.
-                items = from item in this._incorrectItems
+                IEnumerable<IncorrectItem> items = from item in this._incorrectItems
                         where item.ShouldBeFixed
                         select item;
 
-                StockRecord stockRecord;
-                stockRecord = SessionContext.Instance.SDOWorkspace.CreateObject("StockRecord") as StockRecord;
+                StockRecord stockRecord = SessionContext.Instance.SDOWorkspace.CreateObject("StockRecord") as StockRecord;
 
                 // find the item to fix by key; the index value applies to the index
                 // on the object as defined in Accounts
